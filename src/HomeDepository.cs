@@ -1,0 +1,33 @@
+namespace WebTutorialBlog.Models
+{
+    using System;
+    using System.Linq;
+    using System.Web;
+
+    public class HomeDepository : IHomeDepository
+    {
+        private webBlogDataEntities de = new webBlogDataEntities();
+        public user signin(user u)
+        {
+
+            user admin = null;
+            try
+            {
+             admin = (from x in de.users where x.username.Equals(u.username) && x.password.Equals(u.password) select x).First();
+
+             return admin;
+            }
+            catch (Exception)
+            {
+                return admin;
+            }
+
+        }
+
+        public void signup(user u)
+        {
+            de.users.Add(u);
+            de.SaveChanges();
+        }
+    }
+}
