@@ -33,12 +33,12 @@ namespace WebTutorialBlog.Models
         }
         public void saveEditRepository(tutorial t)
         {
-            de.Entry(t).State = System.Data.EntityState.Modified;
+            de.Entry(t).State = System.Data.Entity.EntityState.Modified;
             de.SaveChanges();
         }
         public void saveUserRepository(user u)
         {
-            de.Entry(u).State = System.Data.EntityState.Modified;
+            de.Entry(u).State = System.Data.Entity.EntityState.Modified;
             de.SaveChanges();
         }
    

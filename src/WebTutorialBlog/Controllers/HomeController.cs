@@ -203,9 +203,9 @@ namespace WebTutorialBlog.Controllers
                 {
 
                     Session["user"] = users.username;
-                    if (users.user_dp != null)
+                    if (users.img != null)
                     {
-                        Session["img"] = users.user_dp;
+                        Session["img"] = users.img;
                     }
                     else
                     {
@@ -216,9 +216,9 @@ namespace WebTutorialBlog.Controllers
                 else
                 {
                     Session["user"] = users.username;
-                    if (users.user_dp != null)
+                    if (users.img != null)
                     {
-                        Session["img"] = users.user_dp;
+                        Session["img"] = users.img;
                     }
                     else
                     {
