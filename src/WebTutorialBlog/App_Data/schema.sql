@@ -1,4 +1,3 @@
-CREATE TABLE contact (id INTEGER PRIMARY KEY AUTOINCREMENT, name nvarchar, phone int, email nvarchar, msg nvarchar);
 CREATE TABLE tutorial (Id INTEGER PRIMARY KEY AUTOINCREMENT, lang_name nvarchar, Topic_name nvarchar, topic_def nvarchar, topic_code nvarchar, output nvarchar);
 CREATE TABLE comment (Id INTEGER PRIMARY KEY AUTOINCREMENT, username nvarchar, coment nvarchar, image nvarchar, date nvarchar);
 CREATE TABLE user (Id INTEGER PRIMARY KEY AUTOINCREMENT, fname nvarchar, lname nvarchar, dob datetime NOT NULL, password nvarchar, gender nvarchar, nationality nvarchar, img nvarchar, email nvarchar, username nvarchar);
