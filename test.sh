@@ -31,12 +31,12 @@ t "add topic" 'has ">c++$n<" "$(go "/Home/Language?name=c%2B%2B")"'
 post /Admin/editTopic/$(id c++$n editTopic) -d "Id=$(id c++$n editTopic)&lang_name=c%2B%2B&Topic_name=Loop$n&topic_code=%23include+%3Cx%3E&output=out$n"
 t "edit topic" 'has ">Loop$n<" "$(go "/Home/Language?name=c++")"'
 t "c net java" 'has ">Loop$n<" "$(go /Home/c)" && has ">.net$n<" "$(go /Home/net)" && ! has ">java$n<" "$(go /Home/net)" && has ">java$n<" "$(go /Home/java)"'
-post /Home/java
+post /Home/java; curl -s $U/Home/net >/dev/null
 t "selected topic" 'has "codejava$n" "$(go /Home/selectedTopic/$(id java$n editTopic))"'
 t search 'has ">Loop$n<" "$(go /Home/Search -d search=oop$n)" && ! has java$n "$(go /Home/Search -d search=oop$n)"'
 t "search selected topic" 'has "#include &lt;x&gt;" "$(go "/Home/searchSelectedTopic?id=$(id Loop$n editTopic)&languageName=c%2B%2B")"'
 t pages 'has About "$(go /Home/about)" && has Contact "$(go /Home/contact)" && has /Home/java "$(go /Home/Tutorial)" && has /Home/ViewAll "$(go /Home/Admin)"'
-t "view all" 'has "<td>$n</td><td>F</td>" "$(go /Home/ViewAll)"'
+t "view all" 'has "<td>$n</td><td>F</td>" "$(go /Home/ViewAll)" && ! has $n "$(curl -s $U/Home/ViewAll; curl -s $U/Admin)"'
 post /Admin/editUser/$(id "$n F" editUser) -d "Id=$(id "$n F" editUser)&fname=G&lname=L&dob=2000-01-02&password=pw&username=$n"
 t "edit user" 'has "$n G L" "$(go /Admin)"'
 post /Admin/addComment -d "coment=a$n"

@@ -17,7 +17,7 @@ namespace WebTutorialBlog.Models
 
              return admin;
             }
-            catch (Exception)
+            catch (InvalidOperationException)
             {
                 return admin;
             }

@@ -11,6 +11,11 @@ namespace WebTutorialBlog.Controllers
         {
             admin = a;
         }
+        protected override void OnActionExecuting(ActionExecutingContext c)
+        {
+            if (Session["admin"] == null)
+                c.Result = RedirectToAction("Login", "Home");
+        }
         //for admin page with topics, users and comments
         public ActionResult Index()
         {

@@ -54,6 +54,8 @@ namespace WebTutorialBlog.Controllers
             DateTime timeNow = DateTime.Now;
             String date = timeNow.ToString();
             comment c = new comment();
+            if (Session["user"] == null)
+                return RedirectToAction("Login");
             c.username = Session["user"].ToString();
             c.date = date;
             c.coment = comment;
@@ -92,7 +94,7 @@ namespace WebTutorialBlog.Controllers
             return View();
         }
         //for c++ page
-        static string lang;
+        string lang { get { return (string)Session["lang"]; } set { Session["lang"] = value; } }
         public ActionResult c()
         {
             var comment1 = de.comments.ToList();
@@ -194,6 +196,7 @@ namespace WebTutorialBlog.Controllers
         public ActionResult authorizedUser(user u)
         {
             var users = home.signin(u);
+            Session.Remove("admin");
             var language = de.languages.ToList();
             ViewBag.language = language;
             if (users != null)
@@ -203,6 +206,7 @@ namespace WebTutorialBlog.Controllers
                 {
 
                     Session["user"] = users.username;
+                    Session["admin"] = true;
                     if (users.img != null)
                     {
                         Session["img"] = users.img;
@@ -238,7 +242,8 @@ namespace WebTutorialBlog.Controllers
         //for view all user in admin
         public ActionResult ViewAll()
         {
-
+            if (Session["admin"] == null)
+                return RedirectToAction("Login");
             var users = de.users.ToList();
             return View(users);
         }
@@ -247,6 +252,7 @@ namespace WebTutorialBlog.Controllers
         {
             Session.Remove("img");
             Session.Remove("user");
+            Session.Remove("admin");
             var language = de.languages.ToList();
             ViewBag.language = language;
             return RedirectToAction("Index");
@@ -270,6 +276,12 @@ namespace WebTutorialBlog.Controllers
                 return Json(false, JsonRequestBehavior.AllowGet);
 
             return Json(true, JsonRequestBehavior.AllowGet);
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                de.Dispose();
+            base.Dispose(disposing);
         }
     }
 
