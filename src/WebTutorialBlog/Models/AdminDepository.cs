@@ -45,13 +45,11 @@ namespace WebTutorialBlog.Models
   
         public user getUser(int id)
         {
-            var user = (from m in de.users where m.Id == id select m).First();
-            return user;
+            return (from m in de.users where m.Id == id select m).First();
         }
         public tutorial getTutorialRepository(int id)
         {
-            var user = (from m in de.tutorials where m.Id == id select m).First();
-            return user;
+            return (from m in de.tutorials where m.Id == id select m).First();
         }
        
         public void deleteTopicRepository(tutorial t)

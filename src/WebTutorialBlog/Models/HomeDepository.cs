@@ -10,16 +10,13 @@ namespace WebTutorialBlog.Models
         public user signin(user u)
         {
 
-            user admin = null;
             try
             {
-             admin = (from x in de.users where x.username.Equals(u.username) && x.password.Equals(u.password) select x).First();
-
-             return admin;
+             return (from x in de.users where x.username.Equals(u.username) && x.password.Equals(u.password) select x).First();
             }
             catch (InvalidOperationException)
             {
-                return admin;
+                return null;
             }
 
         }
