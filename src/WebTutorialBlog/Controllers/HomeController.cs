@@ -136,7 +136,6 @@ namespace WebTutorialBlog.Controllers
         {
 
             var comment1 = de.comments.ToList();
-            var tutorials = de.tutorials.ToList();
             ViewBag.Id = id;
             var selected = de.tutorials.Where(x => x.lang_name == lang).ToList();
             var language = de.languages.ToList();
@@ -150,7 +149,6 @@ namespace WebTutorialBlog.Controllers
 
         {
             var comment1 = de.comments.ToList();
-            var tutorials = de.tutorials.ToList();
             lang = languageName;
 
             var selected = de.tutorials.Where(x => x.lang_name == lang).ToList();
@@ -163,12 +161,12 @@ namespace WebTutorialBlog.Controllers
         //java tutorial topic
         public ActionResult java()
         {
-            var tutorial = de.tutorials.ToList();
+            var tutorials = de.tutorials.ToList();
             var topic = new List<tutorial>();
 
             var comment1 = de.comments.ToList();
             lang = "java";
-            foreach (tutorial t in tutorial)
+            foreach (tutorial t in tutorials)
             {
                 if (t.lang_name.Equals("java"))
                 {
@@ -185,7 +183,6 @@ namespace WebTutorialBlog.Controllers
             name = name.Replace(" ", "+");
             lang = name;
             var comment1 = de.comments.ToList();
-            var tutorials = de.tutorials.ToList();
             var selected = de.tutorials.Where(x => x.lang_name == lang).ToList();
             ViewBag.comment1 = comment1;
             var language = de.languages.ToList();
@@ -195,21 +192,21 @@ namespace WebTutorialBlog.Controllers
         //authrize whether it's signed in or not
         public ActionResult authorizedUser(user u)
         {
-            var users = home.signin(u);
+            var user = home.signin(u);
             Session.Remove("admin");
             var language = de.languages.ToList();
             ViewBag.language = language;
-            if (users != null)
+            if (user != null)
             {
 
-                if (users.username.Equals("admin") && users.password.Equals("123"))
+                if (user.username.Equals("admin") && user.password.Equals("123"))
                 {
 
-                    Session["user"] = users.username;
+                    Session["user"] = user.username;
                     Session["admin"] = true;
-                    if (users.img != null)
+                    if (user.img != null)
                     {
-                        Session["img"] = users.img;
+                        Session["img"] = user.img;
                     }
                     else
                     {
@@ -219,10 +216,10 @@ namespace WebTutorialBlog.Controllers
                 }
                 else
                 {
-                    Session["user"] = users.username;
-                    if (users.img != null)
+                    Session["user"] = user.username;
+                    if (user.img != null)
                     {
-                        Session["img"] = users.img;
+                        Session["img"] = user.img;
                     }
                     else
                     {
@@ -264,8 +261,8 @@ namespace WebTutorialBlog.Controllers
             var language = de.languages.ToList();
             ViewBag.language = language;
             ViewBag.comment1 = comment1;
-            var user = de.tutorials.Where(x => x.Topic_name.Contains(search)).ToList();
-            return View(user);
+            var topic = de.tutorials.Where(x => x.Topic_name.Contains(search)).ToList();
+            return View(topic);
         }
         // check whether the username already exists
         public JsonResult CheckUsername()
